@@ -1,0 +1,39 @@
+using System;
+using DravaRix.CombinatorialTests;
+using Xunit;
+
+public class CombinatorialRangeValuesAttributeTests
+{
+    static void Target(
+        [CombinatorialRangeValues( 0, 10, 4 )] int a,
+        [CombinatorialRangeValues( 1UL, 3UL, 1UL )] ulong b )
+    {
+    }
+
+    static object[] ValuesOf( int position )
+    {
+        var parameter = typeof( CombinatorialRangeValuesAttributeTests )
+            .GetMethod( nameof( Target ), System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static )
+            .GetParameters()[position];
+        return ( (CombinatorialValuesBaseAttribute)Attribute.GetCustomAttribute( parameter, typeof( CombinatorialValuesBaseAttribute ) ) ).Values;
+    }
+
+    [Fact]
+    public void IntRangeStopsAtLastStepNotAboveMax()
+    {
+        Assert.Equal( new object[] { 0, 4, 8 }, ValuesOf( 0 ) );
+    }
+
+    [Fact]
+    public void UlongRangeIncludesMaxAndKeepsUlong()
+    {
+        Assert.Equal( new object[] { 1UL, 2UL, 3UL }, ValuesOf( 1 ) );
+    }
+
+    [Fact]
+    public void MaxNotAboveStartIsRefused()
+    {
+        Assert.Equal( "max", Assert.Throws<ArgumentException>( () => new CombinatorialRangeValuesAttribute( 5, 5, 1 ) ).ParamName );
+        Assert.Equal( "max", Assert.Throws<ArgumentException>( () => new CombinatorialRangeValuesAttribute( 5UL, 4UL, 1UL ) ).ParamName );
+    }
+}
