@@ -3,7 +3,7 @@ using DravaRix.CombinatorialTests;
 
 static class Program
 {
-    static void Target(
+    public static void Target(
         [CombinatorialRangeValues( 0, 10, 4 )] int a,
         [CombinatorialRangeValues( 1UL, 3UL, 1UL )] ulong b )
     {
@@ -11,7 +11,7 @@ static class Program
 
     static void Main()
     {
-        foreach( var parameter in typeof( Program ).GetMethod( nameof( Target ), System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static ).GetParameters() )
+        foreach( var parameter in typeof( Program ).GetMethod( nameof( Target ) ).GetParameters() )
         {
             var values = (CombinatorialValuesBaseAttribute)Attribute.GetCustomAttribute( parameter, typeof( CombinatorialValuesBaseAttribute ) );
             Console.WriteLine( parameter.Name + ": " + string.Join( ", ", values.Values ) );

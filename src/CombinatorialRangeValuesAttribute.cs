@@ -18,12 +18,17 @@ namespace DravaRix.CombinatorialTests
                     nameof( max ) );
             }
 
+            if( step <= 0 )
+            {
+                throw new ArgumentException( "The step must be greater than zero.", nameof( step ) );
+            }
+
             int count = 0;
 
             // This first pass only counts the values, so the array can be sized exactly before
             // filling. With start 0, max 10 and step 4 it counts 0, 4 and 8, giving 3. Max is
             // inclusive but is reached only when the steps land on it.
-            for( int i = start; i <= max; i += step )
+            for( long i = start; i <= max; i += step )
             {
                 count++;
             }
@@ -32,9 +37,9 @@ namespace DravaRix.CombinatorialTests
 
             int index = 0;
 
-            for( int i = start; i <= max; i += step )
+            for( long i = start; i <= max; i += step )
             {
-                Values[index] = i;
+                Values[index] = (int)i;
                 index++;
             }
         }
@@ -51,9 +56,14 @@ namespace DravaRix.CombinatorialTests
                     nameof( max ) );
             }
 
+            if( step == 0 )
+            {
+                throw new ArgumentException( "The step must be greater than zero.", nameof( step ) );
+            }
+
             ulong count = 0;
 
-            for( ulong i = start; i <= max; i += step )
+            for( UInt128 i = start; i <= max; i += step )
             {
                 count++;
             }
@@ -62,11 +72,11 @@ namespace DravaRix.CombinatorialTests
 
             int index = 0;
 
-            for( ulong i = start; i <= max; i += step )
+            for( UInt128 i = start; i <= max; i += step )
             {
                 // Each value is boxed as ulong, not int, so the stored values keep the type of the
                 // overload used.
-                Values[index] = i;
+                Values[index] = (ulong)i;
                 index++;
             }
         }
